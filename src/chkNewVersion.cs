@@ -1,0 +1,9 @@
+namespace ZenvaVex
+{
+    public class chkNewVersion
+    {
+        public chkNewVersion()
+        {
+        }
+    }
+}
