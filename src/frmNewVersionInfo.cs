@@ -261,7 +261,13 @@ namespace ZenvaVex
             // Only absolute http or https links are opened, even though the link text comes from
             // the downloaded file.
             if (Uri.TryCreate(LinkLabel1.Text, UriKind.Absolute, out link) && (link.Scheme == Uri.UriSchemeHttp || link.Scheme == Uri.UriSchemeHttps))
-                Process.Start(LinkLabel1.Text);
+            {
+                // Mono's Process.Start(url) never reaches the browser on Linux, so xdg-open is called by name there.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", LinkLabel1.Text);
+                else
+                    Process.Start(LinkLabel1.Text);
+            }
         }
 
         private void cmdNextCheck_Click(object sender, EventArgs e)
