@@ -44,20 +44,22 @@ namespace ZenvaVex
                 request.KeepAlive = false;
                 request.UseBinary = false;
                 request.UsePassive = false;
-                var response = request.GetResponse() as System.Net.FtpWebResponse;
-                var rdStream = response.GetResponseStream();
-                var wrStream = new System.IO.FileStream(ftpfile, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                var buffer = new byte[1024];
-                while (true)
+                using (var response = request.GetResponse() as System.Net.FtpWebResponse)
+                using (var rdStream = response.GetResponseStream())
+                using (var wrStream = new System.IO.FileStream(ftpfile, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                 {
-                    var size = rdStream.Read(buffer, 0, buffer.Length);
-                    if (size == 0)
-                        break;
-                    wrStream.Write(buffer, 0, size);
+                    var buffer = new byte[1024];
+                    while (true)
+                    {
+                        var size = rdStream.Read(buffer, 0, buffer.Length);
+                        if (size == 0)
+                            break;
+                        wrStream.Write(buffer, 0, size);
+                    }
+                    wrStream.Close();
+                    rdStream.Close();
+                    response.Close();
                 }
-                wrStream.Close();
-                rdStream.Close();
-                response.Close();
                 var sr = new System.IO.StreamReader(ftpfile, System.Text.Encoding.GetEncoding("Shift_JIS"));
                 var strReadLine = sr.ReadToEnd();
                 sr.Close();

@@ -53,12 +53,12 @@ namespace ZenvaVex.Tests
         }
 
         // Creates the form as a calling program does and shows it, which runs its Load.
-        public frmNewVersionInfo Show(string strFNM, string strVER, string strPWD = "pass")
+        public frmNewVersionInfo Show(string strFNM, string strVER, string strPWD = "pass", string strURI = null)
         {
             var frm = new frmNewVersionInfo();
             frm.Title = "バージョンチェック";
             frm.PNM = "テスト";
-            frm.URI = m_strURI;
+            frm.URI = strURI ?? m_strURI;
             frm.UID = "user";
             frm.PWD = strPWD;
             frm.FNM = strFNM;
@@ -73,6 +73,39 @@ namespace ZenvaVex.Tests
             }
             Pump(50);
             return frm;
+        }
+
+        // Starts a one-time FTP server on a free port that answers like pyftpdlib, sends the start of
+        // the file on RETR and then resets the data connection; returns its URI.
+        public static string BreakOffDownload()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                {
+                    var reader = new StreamReader(client.GetStream(), Encoding.ASCII);
+                    var writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
+                    writer.WriteLine("220 ready");
+                    string[] strPort = null;
+                    for (var strLine = reader.ReadLine(); strLine != null && !strLine.StartsWith("RETR"); strLine = reader.ReadLine())
+                    {
+                        if (strLine.StartsWith("PORT"))
+                            strPort = strLine.Substring(5).Split(',');
+                        writer.WriteLine(strLine.StartsWith("USER") ? "331 password" : strLine.StartsWith("PWD") ? "257 \"/\"" : "230 ok");
+                    }
+                    writer.WriteLine("150 sending");
+                    using (var data = new TcpClient("127.0.0.1", int.Parse(strPort[4]) * 256 + int.Parse(strPort[5])))
+                    {
+                        data.GetStream().Write(new byte[4096], 0, 4096);
+                        Thread.Sleep(200);
+                        data.LingerState = new LingerOption(true, 0);
+                    }
+                }
+                listener.Stop();
+            }) { IsBackground = true }.Start();
+            return "ftp://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
         }
 
         public static void Pump(int intMilliseconds)

@@ -54,6 +54,11 @@ namespace ZenvaVex.Tests
             Assert.True(m_objServer.Show(NewVersionFile("[1.3.0]"), "1.2.0", "wrong").IsDisposed);
             Assert.True(m_objServer.Show("missing.txt", "1.2.0").IsDisposed);
             Assert.True(m_objServer.Show(NewVersionFile("[1.3.0 beta]"), "1.2.0").IsDisposed);
+            // A download that breaks off leaves its file free for the next check.
+            var strFNM = NewVersionFile("[1.3.0]");
+            Assert.True(m_objServer.Show(strFNM, "1.2.0", "pass", FtpServer.BreakOffDownload()).IsDisposed);
+            using (var frm = m_objServer.Show(strFNM, "1.2.0"))
+                Assert.True(IsShown(frm));
         }
 
         [Fact]
