@@ -75,7 +75,7 @@ namespace ZenvaVex.Tests
             return frm;
         }
 
-        // Starts a one-time FTP server on a free port that answers like pyftpdlib, sends the start of
+        // Starts a one-time FTP server on a free port that takes any login, sends the start of
         // the file on RETR and then resets the data connection; returns its URI.
         public static string BreakOffDownload()
         {
