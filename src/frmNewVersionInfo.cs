@@ -78,7 +78,7 @@ namespace ZenvaVex
                     Close();
                     return;
                 }
-                for (int i = 1, loopTo = strArrayList.Length - 1; i <= loopTo; i++)
+                for (int i = 1; i < strArrayList.Length; i++)
                     strText = strText + strArrayList[i].Replace("\r", "").Replace("\n", "") + "\r\n";
 
                 RichTextBox1.Text = strText;
@@ -89,9 +89,7 @@ namespace ZenvaVex
             }
             catch (Exception)
             {
-                {
-                    Close();
-                }
+                Close();
             }
         }
 
@@ -119,24 +117,18 @@ namespace ZenvaVex
                 strVer = strVersion.Split('.');
                 if (strSVer.Length == strVer.Length)
                 {
+                    for (int i = 0; i < strSVer.Length; i++)
                     {
-                        var loopTo = strSVer.Length - 1;
-                        for (int i = 0; i <= loopTo; i++)
-                        {
-                            if (Conversions.ToInteger(strSVer[i]) == Conversions.ToInteger(strVer[i]))
-                                iCount = iCount + 1;
-                        }
-
-                        if (strSVer.Length == iCount)
-                            functionReturnValue = true;
+                        if (Conversions.ToInteger(strSVer[i]) == Conversions.ToInteger(strVer[i]))
+                            iCount = iCount + 1;
                     }
+
+                    if (strSVer.Length == iCount)
+                        functionReturnValue = true;
                 }
             }
-            {
-                var withBlock1 = this;
-                withBlock1.m_strNewVersion = strSVer[0] + "." + strSVer[1] + "." + strSVer[2];
-                withBlock1.lblVersion.Text = "最新のバージョンは " + m_strNewVersion + " です。";
-            }
+            m_strNewVersion = strSVer[0] + "." + strSVer[1] + "." + strSVer[2];
+            lblVersion.Text = "最新のバージョンは " + m_strNewVersion + " です。";
             return functionReturnValue;
         }
 
@@ -244,11 +236,8 @@ namespace ZenvaVex
 
             set
             {
-                {
-                    var withBlock = this;
-                    withBlock.m_objICO = value;
-                    withBlock.PictureBox1.Image = (Image)m_objICO.ToBitmap();
-                }
+                m_objICO = value;
+                PictureBox1.Image = (Image)m_objICO.ToBitmap();
             }
         }
 
