@@ -44,7 +44,7 @@ namespace ZenvaVex
                 request.KeepAlive = false;
                 request.UseBinary = false;
                 request.UsePassive = false;
-                using (var response = request.GetResponse() as System.Net.FtpWebResponse)
+                using (var response = request.GetResponse())
                 using (var rdStream = response.GetResponseStream())
                 using (var wrStream = new System.IO.FileStream(ftpfile, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                 {
@@ -73,7 +73,7 @@ namespace ZenvaVex
                 // Non-short-circuit OR: the registry is read only after mfnc_blnVersionMach has
                 // set m_strNewVersion, so the saved "hide until" version is compared against the
                 // value just parsed.
-                if ((mfnc_blnVersionMach(strArrayList[1], m_strVER) | m_objRegistry.gfnc_strRegistry(mcst_strProgramID, m_strFNM, false) == m_strNewVersion))
+                if (mfnc_blnVersionMach(strArrayList[1], m_strVER) | m_objRegistry.gfnc_strRegistry(mcst_strProgramID, m_strFNM, false) == m_strNewVersion)
                 {
                     Close();
                     return;
@@ -237,7 +237,7 @@ namespace ZenvaVex
             set
             {
                 m_objICO = value;
-                PictureBox1.Image = (Image)m_objICO.ToBitmap();
+                PictureBox1.Image = m_objICO.ToBitmap();
             }
         }
 
