@@ -56,9 +56,6 @@ namespace ZenvaVex
                             break;
                         wrStream.Write(buffer, 0, size);
                     }
-                    wrStream.Close();
-                    rdStream.Close();
-                    response.Close();
                 }
                 var sr = new System.IO.StreamReader(ftpfile, System.Text.Encoding.GetEncoding("Shift_JIS"));
                 var strReadLine = sr.ReadToEnd();
